@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class SocialSharingManager : MonoBehaviour {
+
+	/// <summary>
+	/// Only the first instance set in Awake is kept.
+	/// </summary>
+	public static SocialSharingManager instance;
+
+	void Awake(){
+		if(instance == null){
+			instance = this;
+		}
+	}
+
+	public void ShareToFacebookHighScore(){
+
+	}
+
+}

@@ -6,6 +6,7 @@ public class SocialSharingManager : MonoBehaviour {
 	/// Only the first instance set in Awake is kept.
 	/// </summary>
 	public static SocialSharingManager instance;
+	public FBManager fbManager;
 
 	void Awake(){
 		if(instance == null){
@@ -14,7 +15,7 @@ public class SocialSharingManager : MonoBehaviour {
 	}
 
 	public void ShareToFacebookHighScore(){
-
+		fbManager.ShareHighScore();
 	}
 
 }

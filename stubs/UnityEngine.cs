@@ -30,7 +30,7 @@ namespace UnityEngine {
 
 		public static void Frame(float seconds){
 			foreach(var c in coroutines.ToArray()){
-				if(!coroutines.Contains(c) || c.routine.Current is WaitForSeconds wait && (wait.seconds -= seconds * Time.timeScale) > 0){
+				if(c.routine.Current is WaitForSeconds wait && (wait.seconds -= seconds * Time.timeScale) > 0){
 					continue;
 				}
 				if(!c.routine.MoveNext()){

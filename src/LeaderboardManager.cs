@@ -18,6 +18,11 @@ public class LeaderboardManager : MonoBehaviour {
 		}
 		
 	}
+
+	void OnDestroy(){
+		UM_GameServiceManager.OnPlayerConnected -= OnPlayerConnected;
+		UM_GameServiceManager.OnPlayerDisconnected -= OnPlayerDisconnected;
+	}
 	
 	private void OnPlayerConnected() {
 	}

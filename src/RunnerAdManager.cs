@@ -29,6 +29,12 @@ public class RunnerAdManager : MonoBehaviour
 		UM_AdManager.Instance.LoadInterstitialAd();
 	}
 
+	void OnDestroy(){
+		UM_AdManager.OnInterstitialLoaded -= HandleOnInterstitialLoaded;
+		UM_AdManager.OnInterstitialLoadFail -= HandleOnInterstitialLoadFail;
+		UM_AdManager.OnInterstitialClosed -= HandleOnInterstitialClosed;
+	}
+
 	private void HandleOnInterstitialClosed() {
 
 		Debug.Log("HandleOnInterstitialClosed, Requesting New One.");

@@ -67,7 +67,12 @@ public class Tests {
 	public void InterstitialShowsAfterOneSecondOfOverlayThenLoadsAnother(){
 		Assert.Equal("AdLoadingOverlay shown\n", Log(() => Get<RunnerAdManager>().ShowInterstitialAd()));
 		Assert.Equal("", Log(() => MonoBehaviour.Frame(0.5f)));
-		Assert.Matches("^AdLoadingOverlay hidden\nInterstitial ad shown\nHandleOnInterstitialClosed.*\nHandleOnInterstitialLoaded\n", Log(() => MonoBehaviour.Frame(0.5f)));
+		string shown = Log(() => MonoBehaviour.Frame(0.5f));
+		Assert.Matches("^AdLoadingOverlay hidden\nInterstitial ad shown\nHandleOnInterstitialClosed.*\nHandleOnInterstitialLoaded\n", shown);
+		Get<RunnerAdManager>().SendMessage("OnDestroy");
+		scene = Example.Scene(1200.7f, 35);
+		Get<RunnerAdManager>().ShowInterstitialAd();
+		Assert.Equal(shown, Log(() => MonoBehaviour.Frame(1)));
 		RunnerAdManager notLoaded = new RunnerAdManager { AdLoadingOverlay = new GameObject("AdLoadingOverlay") };
 		Assert.Equal("", Log(() => notLoaded.ShowInterstitialAd()));
 	}
